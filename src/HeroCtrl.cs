@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class HeroCtrl : MonoBehaviour
+{
+    public bool doAtk1Down;
+}
