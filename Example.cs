@@ -12,7 +12,7 @@ shopkeeper.nearByCiv = new GameObject("Bystander", typeof(Animator), typeof(SWS.
 shopkeeper.exitPoint = new GameObject("Exit");
 shopkeeper.PickBtn = new GameObject("Pick", typeof(Button)).GetComponent<Button>();
 shopkeeper.SendMessage("Start");
-foreach (var attacking in new[] { false, true, true })
+foreach (var attacking in new[] { false, true, true, true })
 {
     hero.GetComponent<HeroCtrl>().doAtk1Down = attacking;
     shopkeeper.SendMessage("OnTriggerEnter", hand.GetComponent<Collider>());

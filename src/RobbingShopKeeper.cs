@@ -29,7 +29,7 @@ public class RobbingShopKeeper : MonoBehaviour
         {
             anim.SetTrigger("attacked");
             count++;
-            if (count >= 2)
+            if (count == 2)
             {
                 Robbed();
             }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: draws nothing, prints each call made to it.
+// Stand-in for Unity: prints each call made to it.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections;
